@@ -14,5 +14,13 @@ namespace PageTransitionsDemo {
         internal global::System.Windows.Controls.StackPanel ContentPanel;
         
         private bool _contentLoaded;
+        
+        private void SlideButton_Click(object sender, global::System.Windows.RoutedEventArgs e) {
+            this.NavigationService.Navigate(new global::System.Uri("/Views/SlidePage.xaml", global::System.UriKind.Relative));
+        }
+        
+        private void TurnstileButton_Click(object sender, global::System.Windows.RoutedEventArgs e) {
+            this.NavigationService.Navigate(new global::System.Uri("/Views/TurnstilePage.xaml", global::System.UriKind.Relative));
+        }
     }
 }

@@ -16,14 +16,17 @@ for (string line; (line = Console.ReadLine()) != null; Show())
         if (!frame.CanGoBack) return;
         frame.GoBack();
     }
+    else if (touch[0] == "press") Walk(frame.Content).OfType<Button>().First(b => Equals(b.Content, touch[1])).Press();
     else GestureService.GetGestureListener((DependencyObject)((FrameworkElement)frame.Content).FindName(touch[1])).RaiseGesture(touch[0]);
 }
 
 void Show()
 {
     Console.WriteLine(frame.CurrentSource);
+    if (frame is TransitionFrame transitions) transitions.Played.ForEach(Console.WriteLine);
     foreach (var o in Walk(frame.Content))
         if (o is TextBlock text) Console.WriteLine(text.Text);
+        else if (o is Button button) Console.WriteLine(button.Content);
 }
 
 IEnumerable<object> Walk(object o) => ((DependencyObject)o).Children.SelectMany(Walk).Prepend(o);

@@ -2,10 +2,14 @@
 using System.Xml.Linq;
 using System.Windows;
 using System.Windows.Navigation;
+using Microsoft.Phone.Controls;
 
 namespace Microsoft.Phone.Controls
 {
-    public class PhoneApplicationPage : FrameworkElement { }
+    public class PhoneApplicationPage : FrameworkElement
+    {
+        public NavigationService NavigationService { get; internal set; }
+    }
 
     public class PhoneApplicationFrame : FrameworkElement
     {
@@ -26,20 +30,24 @@ namespace Microsoft.Phone.Controls
                 NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(new ArgumentException($"No view at {source}")));
                 return false;
             }
-            var page = Activator.CreateInstance(assembly.GetType(XElement.Load(view).Attributes().First(a => a.Name.LocalName == "Class").Value));
+            var page = (PhoneApplicationPage)Activator.CreateInstance(assembly.GetType(XElement.Load(view).Attributes().First(a => a.Name.LocalName == "Class").Value));
             if (Content != null) history.Push((CurrentSource, (PhoneApplicationPage)Content));
-            Show(source, (PhoneApplicationPage)page);
+            Show(source, page, false);
             return true;
         }
 
         public void GoBack()
         {
             var (source, page) = history.Pop();
-            Show(source, page);
+            Show(source, page, true);
         }
 
-        void Show(Uri source, PhoneApplicationPage page)
+        internal virtual void Transit(UIElement from, UIElement to, bool back) { }
+
+        void Show(Uri source, PhoneApplicationPage page, bool back)
         {
+            Transit((UIElement)Content, page, back);
+            page.NavigationService = new NavigationService(this);
             Content = page;
             CurrentSource = source;
             Navigated?.Invoke(this, new NavigationEventArgs());
@@ -49,6 +57,11 @@ namespace Microsoft.Phone.Controls
 
 namespace System.Windows.Navigation
 {
+    public class NavigationService(PhoneApplicationFrame frame)
+    {
+        public bool Navigate(Uri source) => frame.Navigate(source);
+    }
+
     public class NavigationEventArgs : EventArgs { }
 
     public class NavigationFailedEventArgs(Exception exception) : EventArgs

@@ -108,6 +108,14 @@ namespace System.Windows.Controls
     {
         public string Text { get; set; }
     }
+
+    public class Button : FrameworkElement
+    {
+        public object Content { get; set; }
+        public event EventHandler<RoutedEventArgs> Click;
+
+        public void Press() => Click?.Invoke(this, new RoutedEventArgs());
+    }
 }
 
 namespace System.Windows.Ink
