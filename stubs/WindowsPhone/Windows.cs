@@ -117,13 +117,3 @@ namespace System.Windows.Controls
         public void Press() => Click?.Invoke(this, new RoutedEventArgs());
     }
 }
-
-namespace System.Windows.Ink
-{
-    public class Stroke { }
-}
-
-namespace System.Windows.Media.Animation
-{
-    public class Storyboard { }
-}
