@@ -4,8 +4,6 @@ using Microsoft.Phone.Controls;
 
 namespace GestureTriggerDemo;
 
-#nullable disable
-
 /// <summary>
 /// A GestureTrigger attaches to the gesture listener of its associated element, and when the
 /// selected gesture occurs the GestureTrigger will fire its associated actions.
