@@ -17,7 +17,7 @@ public class App : Application
 
     public App()
     {
-        base.UnhandledException += Application_UnhandledException;
+        UnhandledException += Application_UnhandledException;
         if (Debugger.IsAttached)
         {
             Current.Host.Settings.EnableFrameRateCounter = true;
@@ -71,8 +71,8 @@ public class App : Application
 
     private void CompleteInitializePhoneApplication(object sender, NavigationEventArgs e)
     {
-        if (base.RootVisual != RootFrame)
-            base.RootVisual = RootFrame;
+        if (RootVisual != RootFrame)
+            RootVisual = RootFrame;
 
         RootFrame.Navigated -= CompleteInitializePhoneApplication;
     }
